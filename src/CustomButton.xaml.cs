@@ -32,14 +32,14 @@ namespace MasterMind
         private void LayoutRoot_MouseEnter(object sender, MouseEventArgs e)
         {
             // Only a target is set, so a quick leave reverses smoothly from the current lift.
-            HoverInStoryboard.Begin();
+            ((Storyboard)Resources["HoverInStoryboard"]).Begin(this);
 
             OutlineRectangle.Stroke = new SolidColorBrush(Colors.White);
         }
 
         private void LayoutRoot_MouseLeave(object sender, MouseEventArgs e)
         {
-            HoverOutStoryboard.Begin();
+            ((Storyboard)Resources["HoverOutStoryboard"]).Begin(this);
 
             OutlineRectangle.Stroke = new SolidColorBrush(Colors.Gray);
         }
@@ -47,7 +47,7 @@ namespace MasterMind
         private void LayoutRoot_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Explicit From values restart the nudge on every press, even mid-animation.
-            PressStoryboard.Begin();
+            ((Storyboard)Resources["PressStoryboard"]).Begin(this);
         }
     }
 }
