@@ -6,7 +6,7 @@ namespace Mastermind
 	{
 		public static Color ToColor(this uint value)
 		{
-			return Color.FromArgb((byte)(((long)(value & 0xFFFFFFFFFF000000L) >> 24)), (byte)((value & 0xFF0000L) >> 16), (byte)((long)(value & 0xFF00L) >> 8), (byte)(value & 0xFFL));
+			return Color.FromArgb((byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value);
 		}
 	}
 }
