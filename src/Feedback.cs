@@ -24,7 +24,6 @@ namespace Mastermind
 			}
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		internal bool IsSolved()
 		{
 			for (int index = 0; index < this.results.Length; index++)

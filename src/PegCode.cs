@@ -54,13 +54,11 @@ namespace Mastermind
 			}
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int Length()
 		{
 			return this.pegs.Length;
 		}
 
-		[System.Runtime.CompilerServices.SpecialName]
 		internal static PegCode CreateRandom()
 		{
 			System.Random random = new System.Random();
