@@ -16,9 +16,8 @@ namespace Mastermind
 			List<PegColor> remainingCode = new List<PegColor>(this.pegs);
 			List<PegColor> remainingGuess = new List<PegColor>(guess.pegs);
 			List<FeedbackKind> results = new List<FeedbackKind>();
-			int index;
 
-			for (index = 3; index >= 0; index--)
+			for (int index = 3; index >= 0; index--)
 			{
 				if (remainingCode[index] == remainingGuess[index])
 				{
